@@ -155,8 +155,8 @@ namespace garriBex
                     {
                         // chunk[0] is the precision byte; height precedes width in the payload,
                         // e.g. bytes 0x01 0xE0 give 480.
-                        width = (chunk[1] << 8 | chunk[2]);
-                        height = (chunk[3] << 8 | chunk[4]);
+                        height = (chunk[1] << 8 | chunk[2]);
+                        width = (chunk[3] << 8 | chunk[4]);
                         found = true;
                     }
                 }
@@ -195,9 +195,8 @@ namespace garriBex
             {
                 case TextPosition.LEFT_DOWN:
                     LocationX = Distance;
-                    // Bottom placement lifts the text by twice the gap between the measured height
-                    // and the font size, not by the full text height.
-                    LocationY = (int)(img.Height - Distance - (textSize.Height - FontSize) * 2);
+                    // Bottom placement lifts the text by its full measured height.
+                    LocationY = (int)(img.Height - Distance - textSize.Height);
                     break;
                 case TextPosition.LEFT_TOP:
                     LocationX = Distance;
@@ -205,7 +204,7 @@ namespace garriBex
                     break;
                 case TextPosition.RIGHT_DOWN:
                     LocationX = img.Width - Distance - (int)Math.Round(textSize.Width,0);
-                    LocationY = (int)(img.Height - Distance - (textSize.Height - FontSize) * 2);
+                    LocationY = (int)(img.Height - Distance - textSize.Height);
                     break;
                 case TextPosition.RIGHT_TOP:
                     LocationX = img.Width - Distance - (int)Math.Round(textSize.Width, 0);

@@ -12,7 +12,7 @@ namespace Lusy.Tools
 {
     public partial class BatchForm : Form
     {
-        private bool DoSharpen = false;
+        private bool DoSharpen = true;
         private bool DoSignature = false;
         private bool DoFrame = false;
 
@@ -168,13 +168,13 @@ namespace Lusy.Tools
 
                 switch (SignaturePosition)
                 {
-                    case TextPosition.LEFT_BOTTOM:
+                    case TextPosition.LEFT_DOWN:
                         radioButtonLinksUnten.Checked = true;
                         break;
                     case TextPosition.LEFT_TOP:
                         radioButtonLinksOben.Checked = true;
                         break;
-                    case TextPosition.RIGHT_BOTTOM:
+                    case TextPosition.RIGHT_DOWN:
                         radioButtonRechtsUnten.Checked = true;
                         break;
                     case TextPosition.RIGHT_TOP:
@@ -551,15 +551,15 @@ namespace Lusy.Tools
                             // The suffix uses PixelSize in every sizing mode, including percent
                             // and none. For example, IMG_1.jpg with PixelSize 1000 becomes
                             // Lusy_IMG_1_1000px.jpg.
-                            newpath  = targetDir + "\\Lusy_" +
+                            newpath  = Path.Combine(targetDir, "Lusy_" +
                                         Path.GetFileNameWithoutExtension(from) + "_" + PixelSize.ToString() + "px" +
-                                        Path.GetExtension(from);
+                                        Path.GetExtension(from));
                         }
                         else
                         {
                             // Copy mode keeps the original file name.
-                            newpath  = targetDir + "\\" + Path.GetFileNameWithoutExtension(from) +
-                                        Path.GetExtension(from);
+                            newpath  = Path.Combine(targetDir, Path.GetFileNameWithoutExtension(from) +
+                                        Path.GetExtension(from));
                         }
 
                         if (File.Exists(newpath))
@@ -628,10 +628,10 @@ namespace Lusy.Tools
 
                                     DialogResult dr = DialogResult.Yes;
 
-                                    // The quality counter reaching 50 is taken to mean the size
-                                    // limit was not met. The user can then save anyway (Yes), skip
-                                    // this file (No) or stop the whole batch (Cancel).
-                                    if (Quality <= 50)
+                                    // The size measured in the last pass is still over the limit.
+                                    // The user can then save anyway (Yes), skip this file (No) or
+                                    // stop the whole batch (Cancel).
+                                    if (ms.Length / 1024d > MaxKB)
                                     {
                                         dr = MessageBox.Show("Die gewünschte Dateigrösse wurde nicht erreicht. Trotzdem speichern?", "Hinweis",
                                             MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
@@ -674,9 +674,8 @@ namespace Lusy.Tools
                         }
                         else
                         {
-                            // The command-line progress shows the zero-based index of the finished
-                            // file.
-                            fr.progressValue = i;
+                            // The command-line progress counts the finished files.
+                            fr.progressValue = i + 1;
                         }
                         Application.DoEvents();
                         if (img != null)
@@ -868,7 +867,7 @@ namespace Lusy.Tools
         {
             if (radioButtonLinksUnten.Checked)
             {
-                SignaturePosition = TextPosition.LEFT_BOTTOM;
+                SignaturePosition = TextPosition.LEFT_DOWN;
                 IniFile ini = new IniFile(ConfigFile);
                 ini.WriteValue("Signature", "Position", SignaturePosition.ToString());
             }
@@ -878,7 +877,7 @@ namespace Lusy.Tools
         {
             if (radioButtonRechtsUnten.Checked)
             {
-                SignaturePosition = TextPosition.RIGHT_BOTTOM;
+                SignaturePosition = TextPosition.RIGHT_DOWN;
                 IniFile ini = new IniFile(ConfigFile);
                 ini.WriteValue("Signature", "Position", SignaturePosition.ToString());
             }
@@ -1031,7 +1030,8 @@ namespace Lusy.Tools
                 {
                     buttons[i] = new Button();
                     buttons[i].Width = 60;
-                    buttons[i].Height = 20;
+                    // 22 px high: Mono draws no text on a 20 px high button.
+                    buttons[i].Height = 22;
                     // Buttons are 60 px wide at a 70 px pitch, starting at x = 20. The fourth
                     // button ends at x = 290, inside the 320 px form.
                     buttons[i].Left = i * 70 + 20;

@@ -1,0 +1,7 @@
+namespace Lusy
+{
+    public static class LusyVersionInformation
+    {
+        public const string VERSION = "1.0";
+    }
+}
