@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -56,11 +55,6 @@ static class Kit
     public static Size SizeOf(string path)
     {
         using (Image img = Image.FromFile(path)) return img.Size;
-    }
-
-    public static Color Pixel(string path, int x, int y)
-    {
-        using (Bitmap bmp = new Bitmap(path)) return bmp.GetPixel(x, y);
     }
 
     public static string[] Names(string folder)
