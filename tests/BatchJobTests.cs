@@ -176,6 +176,22 @@ public class BatchJobTests : IDisposable
         }
         Assert.Equal(new[] { "Lusy_a_1000px.jpg" }, Kit.Names(target));
 
+        // Abbruch while a large picture is loaded and resized: that picture is not written either.
+        File.Delete(Target("Lusy_a_1000px.jpg"));
+        Kit.Jpeg(src, "a", 4000, 3000);
+        using (Timer user = new Timer())
+        {
+            Stopwatch started = Stopwatch.StartNew();
+            user.Interval = 1;
+            user.Tick += delegate
+            {
+                if (started.ElapsedMilliseconds > 20) abbruch.PerformClick();
+            };
+            user.Start();
+            Run();
+        }
+        Assert.Empty(Kit.Names(target));
+
         bool closed = false;
         batch.FormClosed += delegate { closed = true; };
         abbruch.PerformClick();

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -68,6 +69,22 @@ public class BuildTests
                 Assert.Equal(800, Kit.Find<NumericUpDown>(next, "numericMaxKB").Value);
                 Assert.Equal(2.5m, Kit.Find<NumericUpDown>(next, "numericUpDown1").Value);
                 Assert.True(Kit.Find<RadioButton>(next, "radioButtonLinksUnten").Checked);
+            }
+
+            // The comma values load under a culture that writes numbers with a dot, too.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (BatchForm english = new BatchForm(ini))
+                {
+                    Assert.Equal(2.5m, Kit.Find<NumericUpDown>(english, "numericUpDown1").Value);
+                    Assert.Equal(8m, Kit.Find<NumericUpDown>(english, "numericUpDownSigSize").Value);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
             }
             Assert.Empty(answers.Seen);
         }

@@ -77,6 +77,9 @@ public class ImagingTests
             bool down = position != Imaging.TextPosition.LEFT_TOP;
             Assert.Equal(right, text.Left > 150);
             Assert.Equal(down, text.Top > 200);
+
+            // The colour sample under the text lies inside the picture as well.
+            Imaging.CreateSignature(bmp, "Hallo Welt", "Arial", 40, true, Color.Black, position, 5);
         }
     }
 

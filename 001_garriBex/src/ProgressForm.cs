@@ -60,18 +60,24 @@ namespace garriBex
             {
                 // Text is drawn straight onto the bar, not kept, so the next repaint of the bar
                 // erases it.
-                ftpProgress.CreateGraphics().DrawString(transferedData.ToString() + "KB / " + maxData.ToString() + "KB übertragen.", new Font("Arial", 8.25f, FontStyle.Regular), Brushes.Black, new PointF(ftpProgress.Width / 2 - 50, ftpProgress.Height / 2 - 7));
+                using (Graphics g = ftpProgress.CreateGraphics())
+                using (Font font = new Font("Arial", 8.25f, FontStyle.Regular))
+                    g.DrawString(transferedData.ToString() + "KB / " + maxData.ToString() + "KB übertragen.", font, Brushes.Black, new PointF(ftpProgress.Width / 2 - 50, ftpProgress.Height / 2 - 7));
 
             }
             else
             {
-                ftpProgress.CreateGraphics().DrawString(transferedData.ToString() + " / " + maxData.ToString(), new Font("Arial", 8.25f, FontStyle.Regular), Brushes.Black, new PointF(ftpProgress.Width / 2 - 50, ftpProgress.Height / 2 - 7));
+                using (Graphics g = ftpProgress.CreateGraphics())
+                using (Font font = new Font("Arial", 8.25f, FontStyle.Regular))
+                    g.DrawString(transferedData.ToString() + " / " + maxData.ToString(), font, Brushes.Black, new PointF(ftpProgress.Width / 2 - 50, ftpProgress.Height / 2 - 7));
             }
 
         }
         public void TextOut(string text)
         {
-            this.CreateGraphics().DrawString(text, new Font("Arial", 8.25f, FontStyle.Regular), Brushes.Black, new PointF(5, textPos));
+            using (Graphics g = this.CreateGraphics())
+            using (Font font = new Font("Arial", 8.25f, FontStyle.Regular))
+                g.DrawString(text, font, Brushes.Black, new PointF(5, textPos));
             // Each call moves down 12 pixels; nothing resets or bounds the position, so later
             // lines fall off the form.
             textPos += 12;

@@ -110,59 +110,61 @@ namespace garriBex
             bool found = false;
             bool eof = false;
 
-            FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            BinaryReader JPEG = new BinaryReader(stream);
-
-            // Keeps reading while no SOF0 has been found or an end-of-image marker was seen,
-            // stopping at the end of the stream.
-            while ((found == false || eof == true) && JPEG.BaseStream.Position < JPEG.BaseStream.Length)
+            using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+            using (BinaryReader JPEG = new BinaryReader(stream))
             {
-                // Assumes the stream is positioned on a marker; the 0xFF byte is consumed without
-                // checking it.
-                JPEG.ReadByte(); // 0xFF
-                byte code = JPEG.ReadByte(); // marker code
-
-                int chunkLength = 0;
-                switch (code)
+                // Keeps reading until a SOF0 has been found or an end-of-image marker was seen,
+                // stopping at the end of the stream.
+                while ((found == false && eof == false) && JPEG.BaseStream.Position < JPEG.BaseStream.Length)
                 {
-                    // Start and end of image carry no length field.
-                    case 0xd8:
-                    case 0xd9:
-                        chunkLength = 0;
-                        break;
-                    case 0xdd:
-                        chunkLength = 2;
-                        break; // DRI
-                    default:
-                        int lenHi = JPEG.ReadByte();
-                        int lenLo = JPEG.ReadByte();
-                        // The stored length includes its own two bytes, so 2 is subtracted to get
-                        // the payload size, e.g. 0x0011 gives 15.
-                        chunkLength = (lenHi << 8 | lenLo) - 2;
-                        break;
-                }
+                    // Assumes the stream is positioned on a marker; the 0xFF byte is consumed without
+                    // checking it.
+                    JPEG.ReadByte(); // 0xFF
+                    byte code = JPEG.ReadByte(); // marker code
 
-                if (code == 0xd9)
-                {
-                    eof = true;
-                }
-
-
-                if (chunkLength > 0)  // read chunk 
-                {
-                    byte[] chunk = JPEG.ReadBytes(chunkLength); // get binary data of chunk
-                    if (code == 0xc0)
+                    int chunkLength = 0;
+                    switch (code)
                     {
-                        // chunk[0] is the precision byte; height precedes width in the payload,
-                        // e.g. bytes 0x01 0xE0 give 480.
-                        height = (chunk[1] << 8 | chunk[2]);
-                        width = (chunk[3] << 8 | chunk[4]);
-                        found = true;
+                        // Start and end of image carry no length field.
+                        case 0xd8:
+                        case 0xd9:
+                            chunkLength = 0;
+                            break;
+                        case 0xdd:
+                            JPEG.ReadBytes(2); // length, always 4
+                            chunkLength = 2;
+                            break; // DRI
+                        default:
+                            int lenHi = JPEG.ReadByte();
+                            int lenLo = JPEG.ReadByte();
+                            // The stored length includes its own two bytes, so 2 is subtracted to get
+                            // the payload size, e.g. 0x0011 gives 15.
+                            chunkLength = (lenHi << 8 | lenLo) - 2;
+                            break;
+                    }
+
+                    // The frame header comes before the first scan, so the search also ends at the
+                    // start of scan; the entropy-coded data after it is no chain of segments.
+                    if (code == 0xd9 || code == 0xda)
+                    {
+                        eof = true;
+                    }
+
+
+                    if (chunkLength > 0)  // read chunk 
+                    {
+                        byte[] chunk = JPEG.ReadBytes(chunkLength); // get binary data of chunk
+                        if (code == 0xc0)
+                        {
+                            // chunk[0] is the precision byte; height precedes width in the payload,
+                            // e.g. bytes 0x01 0xE0 give 480.
+                            height = (chunk[1] << 8 | chunk[2]);
+                            width = (chunk[3] << 8 | chunk[4]);
+                            found = true;
+                        }
                     }
                 }
             }
-            JPEG.Close();
-            stream.Close();
             return found;
         }
         public enum TextPosition
@@ -235,6 +237,8 @@ namespace garriBex
                         Blue = Blue + ((double)Pixel.B) / n;                    
                     }
                 }                
+                bitmap.Dispose();
+                originalBitmap.Dispose();
                 // Dark backgrounds get a colour a third of the way toward white; light ones are
                 // pushed down by half their distance from white, e.g. a mean of 200 becomes 172.5.
                 if ((Red + Green + Blue) / 3 <= 128)
@@ -267,6 +271,10 @@ namespace garriBex
                 br = new SolidBrush(textColor);
             }
             GraphicsObject.DrawString(sampleText, Font, br, new PointF(LocationX, LocationY));
+            br.Dispose();
+            Format.Dispose();
+            Font.Dispose();
+            GraphicsObject.Dispose();
         }
         public static void CreateFrame(System.Drawing.Image img, int distance ,int frameWidth, System.Drawing.Color frameColor)
         {
@@ -279,6 +287,8 @@ namespace garriBex
             int Width = img.Width - (distance*2);
             int Height = img.Height - (distance*2);            
             GraphicsObject.DrawRectangle(p, PosX, PosY, Width, Height);
+            p.Dispose();
+            GraphicsObject.Dispose();
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing;
 using System.Drawing.Text;
+using System.Globalization;
 using System.IO;
 using garriBex;
 using TextPosition = garriBex.Imaging.TextPosition;
@@ -99,17 +100,17 @@ namespace Lusy.Tools
                 chkColorAuto.Checked        = Boolean.Parse(ini.GetString("Signature", "Auto", "False"));
                 txtSig.Text                 = ini.GetString("Signature", "Text", "-");
                 
-                // The defaults use a comma as the decimal separator. Convert.ToDecimal parses with
-                // the current culture.
+                // The defaults use a comma as the decimal separator, so both values are parsed
+                // with German number settings whatever the current culture is.
                 string tSz                  = ini.GetString("Signature", "TextSize", "8,0");
-                decimal tGr                 = System.Convert.ToDecimal(tSz);
+                decimal tGr                 = System.Convert.ToDecimal(tSz.Replace(".", ","), new CultureInfo("de-DE"));
                 numericUpDownSigSize.Value  = tGr;
 
                 String fs                   = ini.GetString("Sharpen", "Setting", "0,7");
                 // A dot is turned into a comma before parsing, since the value may have been
                 // written with a dot.
                 fs                          = fs.Replace(".", ",");
-                decimal sNd                 = System.Convert.ToDecimal(fs);
+                decimal sNd                 = System.Convert.ToDecimal(fs, new CultureInfo("de-DE"));
                 numericUpDown1.Value        = sNd;
                 FilterSetting               = Convert.ToDouble(numericUpDown1.Value);
 
@@ -153,8 +154,10 @@ namespace Lusy.Tools
                 comboFont.DataSource        = fm;
                 comboFont.DisplayMember     = "Name";
                 // The handler is attached before Text is set. Selecting the stored font therefore
-                // runs it, which sets fontFamily and writes the font name back.
+                // runs it, which sets fontFamily and writes the font name back. Where the index
+                // does not change, the stored name stays in fontFamily.
                 comboFont.SelectedIndexChanged += cbx_Fonts_SelectedIndexChanged;
+                fontFamily                  = fmFly;
                 comboFont.Text              = fmFly;
 
                 // Pixel sizing is selected on every opening, whatever mode was used before.
@@ -337,6 +340,7 @@ namespace Lusy.Tools
         public void DoConvert(ConvertMode convMode,bool FromCommandLine=false,string SourceData=null)
         {
             Image img = null;
+            ProgressForm fr = null;
             int Quality = 0;
 
             btnOk.Enabled = false;
@@ -401,7 +405,6 @@ namespace Lusy.Tools
                     progressBar1.Value = 0;
                 }
 
-                ProgressForm fr = null;
                 if (FromCommandLine)
                 {
                     fr                      = new ProgressForm(true);
@@ -435,7 +438,7 @@ namespace Lusy.Tools
                                     switch (sizingMode)
                                     {
                                         case SizeMode.Pixel:
-                                            img = PictureTools.Resize((Bitmap)img, PixelSize, true);
+                                            using (Image loaded = img) img = PictureTools.Resize((Bitmap)loaded, PixelSize, true);
                                             break;
                                         case SizeMode.Percent:
                                             if (img.Height > img.Width)
@@ -455,7 +458,7 @@ namespace Lusy.Tools
                                             // passed as the new size. For example, 4000×3000 at 25
                                             // % gives 1000. A square image uses its width.
                                             dsiz *= ((double)numericUpDownPercent.Value / 100);
-                                            img = PictureTools.Resize((Bitmap)img, (int)dsiz, true);
+                                            using (Image loaded = img) img = PictureTools.Resize((Bitmap)loaded, (int)dsiz, true);
                                             break;
                                         case SizeMode.NoSize:
                                             //nix tun
@@ -482,7 +485,7 @@ namespace Lusy.Tools
                                         {
                                             if (DoSharpen)
                                             {
-                                                img = PictureTools.SharpenImage((Bitmap)img, FilterSetting);
+                                                using (Image unsharp = img) img = PictureTools.SharpenImage((Bitmap)unsharp, FilterSetting);
                                             }
                                             if (DoSignature)
                                             {
@@ -540,6 +543,9 @@ namespace Lusy.Tools
                                 img=null;
                                 break;
                         }
+                        // Cancelled while this file was processed: it is not written, and its
+                        // image is released after the loop.
+                        if (Abbruch) break;
     
                                 
                         string from = srcNames[i];
@@ -667,10 +673,12 @@ namespace Lusy.Tools
                         if (!FromCommandLine)
                         {
                             progressBar1.Value = progressBar1.Value + 1;
-                            progressBar1.CreateGraphics().DrawString(progressBar1.Value.ToString() + " von " +
-                            progressBar1.Maximum.ToString() + " kopiert.",
-                            new System.Drawing.Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black,
-                            new PointF(progressBar1.Width / 2 - 50, progressBar1.Height / 2 - 7));
+                            using (Graphics g = progressBar1.CreateGraphics())
+                            using (System.Drawing.Font font = new System.Drawing.Font("Arial", (float)8.25, FontStyle.Regular))
+                                g.DrawString(progressBar1.Value.ToString() + " von " +
+                                progressBar1.Maximum.ToString() + " kopiert.",
+                                font, Brushes.Black,
+                                new PointF(progressBar1.Width / 2 - 50, progressBar1.Height / 2 - 7));
                         }
                         else
                         {
@@ -693,10 +701,6 @@ namespace Lusy.Tools
 
                         System.Diagnostics.Process.Start("explorer.exe", arg);
                     }
-                    if (FromCommandLine)
-                    { 
-                        fr.Dispose();
-                    }
             }//try
             catch(Exception ex)
             {
@@ -708,8 +712,8 @@ namespace Lusy.Tools
                 }
             }
 
-            // Runs after success, cancel or error alike. It reenables the OK button and clears the
-            // running and cancel flags for the next run.
+            // Runs after success, cancel or error alike. It reenables the OK button, clears the
+            // running and cancel flags for the next run and releases the progress form and image.
             btnOk.Enabled = true;
             isRunning = false;
             Abbruch = false;
@@ -717,6 +721,14 @@ namespace Lusy.Tools
             if (!FromCommandLine)
             {
                 progressBar1.Value = 0;
+            }
+            else if (fr != null)
+            {
+                fr.Dispose();
+            }
+            if (img != null)
+            {
+                img.Dispose();
             }
         }
 
