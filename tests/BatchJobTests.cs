@@ -46,6 +46,22 @@ public class BatchJobTests : IDisposable
         }
     }
 
+    /// <summary>Runs the batch while a user clicks Abbruch as soon as the condition holds.</summary>
+    private void RunClickingAbbruchWhen(Func<bool> condition)
+    {
+        Button abbruch = Kit.Find<Button>(batch, "btnAbbruch");
+        using (Timer user = new Timer())
+        {
+            user.Interval = 1;
+            user.Tick += delegate
+            {
+                if (condition()) abbruch.PerformClick();
+            };
+            user.Start();
+            Run();
+        }
+    }
+
     private void SelectCopy()
     {
         Kit.Find<TabControl>(batch, "tabControl1").SelectedIndex = 1;
@@ -163,38 +179,19 @@ public class BatchJobTests : IDisposable
     public void Abbruch_stops_a_running_batch_before_the_next_picture_and_closes_an_idle_dialog()
     {
         Open();
-        Button abbruch = Kit.Find<Button>(batch, "btnAbbruch");
-        using (Timer user = new Timer())
-        {
-            user.Interval = 1;
-            user.Tick += delegate
-            {
-                if (File.Exists(Target("Lusy_a_1000px.jpg"))) abbruch.PerformClick();
-            };
-            user.Start();
-            Run();
-        }
+        RunClickingAbbruchWhen(() => File.Exists(Target("Lusy_a_1000px.jpg")));
         Assert.Equal(new[] { "Lusy_a_1000px.jpg" }, Kit.Names(target));
 
         // Abbruch while a large picture is loaded and resized: that picture is not written either.
         File.Delete(Target("Lusy_a_1000px.jpg"));
         Kit.Jpeg(src, "a", 4000, 3000);
-        using (Timer user = new Timer())
-        {
-            Stopwatch started = Stopwatch.StartNew();
-            user.Interval = 1;
-            user.Tick += delegate
-            {
-                if (started.ElapsedMilliseconds > 20) abbruch.PerformClick();
-            };
-            user.Start();
-            Run();
-        }
+        Stopwatch started = Stopwatch.StartNew();
+        RunClickingAbbruchWhen(() => started.ElapsedMilliseconds > 20);
         Assert.Empty(Kit.Names(target));
 
         bool closed = false;
         batch.FormClosed += delegate { closed = true; };
-        abbruch.PerformClick();
+        Kit.Find<Button>(batch, "btnAbbruch").PerformClick();
         Assert.True(closed);
     }
 

@@ -102,15 +102,16 @@ namespace Lusy.Tools
                 
                 // The defaults use a comma as the decimal separator, so both values are parsed
                 // with German number settings whatever the current culture is.
+                CultureInfo german          = new CultureInfo("de-DE");
                 string tSz                  = ini.GetString("Signature", "TextSize", "8,0");
-                decimal tGr                 = System.Convert.ToDecimal(tSz.Replace(".", ","), new CultureInfo("de-DE"));
+                decimal tGr                 = System.Convert.ToDecimal(tSz.Replace(".", ","), german);
                 numericUpDownSigSize.Value  = tGr;
 
                 String fs                   = ini.GetString("Sharpen", "Setting", "0,7");
                 // A dot is turned into a comma before parsing, since the value may have been
                 // written with a dot.
                 fs                          = fs.Replace(".", ",");
-                decimal sNd                 = System.Convert.ToDecimal(fs, new CultureInfo("de-DE"));
+                decimal sNd                 = System.Convert.ToDecimal(fs, german);
                 numericUpDown1.Value        = sNd;
                 FilterSetting               = Convert.ToDouble(numericUpDown1.Value);
 
