@@ -9,7 +9,7 @@ namespace garriBex
 {
     public static class Imaging
     {
-        public class Dimensions // nested class
+        public class Dimensions
         {
             private readonly int width;
             private readonly int height;
@@ -42,9 +42,7 @@ namespace garriBex
         {
             var fs = System.IO.File.OpenRead(filePath);
             var result = Imaging.GetJpegDimensions(fs);
-            fs.Close();
             fs.Dispose();
-            fs = null;
             return result;
         }
         public static Dimensions GetJpegDimensions(System.IO.Stream fs)
@@ -181,15 +179,13 @@ namespace garriBex
         {
             Graphics GraphicsObject = Graphics.FromImage(img);
             GraphicsObject.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            string sampleText = sigText;
             Font Font = new Font(fontFamily, FontSize, FontStyle.Regular, GraphicsUnit.Pixel);
-            float fHeight = Font.GetHeight(GraphicsObject);
             StringFormat Format = new StringFormat();
             Format.FormatFlags = StringFormatFlags.FitBlackBox;
             Format.LineAlignment = StringAlignment.Near;
             Format.Trimming = StringTrimming.Character;
             // Measurement wraps at the image width, so long text may span several lines.
-            SizeF textSize = GraphicsObject.MeasureString(sampleText, Font, img.Width, Format);
+            SizeF textSize = GraphicsObject.MeasureString(sigText, Font, img.Width, Format);
             SolidBrush br = null;
             int LocationX = 0;
             int LocationY = 0;
@@ -226,15 +222,15 @@ namespace garriBex
                 double Blue = 0;
                 // Each channel sum is divided by the pixel count as it goes, giving the mean
                 // directly.
-                double n = (double)(bitmap.Width * bitmap.Height);
+                double n = bitmap.Width * bitmap.Height;
                 for (int i = 0; i < bitmap.Width; i++)
                 {
                     for (int j = 0; j < bitmap.Height; j++)
                     {
                         Color Pixel = bitmap.GetPixel(i, j);
-                        Red = Red + ((double)Pixel.R) / n;
-                        Green = Green + ((double)Pixel.G) / n;
-                        Blue = Blue + ((double)Pixel.B) / n;                    
+                        Red = Red + Pixel.R / n;
+                        Green = Green + Pixel.G / n;
+                        Blue = Blue + Pixel.B / n;                    
                     }
                 }                
                 bitmap.Dispose();
@@ -270,7 +266,7 @@ namespace garriBex
             {
                 br = new SolidBrush(textColor);
             }
-            GraphicsObject.DrawString(sampleText, Font, br, new PointF(LocationX, LocationY));
+            GraphicsObject.DrawString(sigText, Font, br, new PointF(LocationX, LocationY));
             br.Dispose();
             Format.Dispose();
             Font.Dispose();
