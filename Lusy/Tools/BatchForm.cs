@@ -104,15 +104,13 @@ namespace Lusy.Tools
                 // with German number settings whatever the current culture is.
                 CultureInfo german          = new CultureInfo("de-DE");
                 string tSz                  = ini.GetString("Signature", "TextSize", "8,0");
-                decimal tGr                 = System.Convert.ToDecimal(tSz.Replace(".", ","), german);
-                numericUpDownSigSize.Value  = tGr;
+                numericUpDownSigSize.Value  = System.Convert.ToDecimal(tSz.Replace(".", ","), german);
 
                 String fs                   = ini.GetString("Sharpen", "Setting", "0,7");
                 // A dot is turned into a comma before parsing, since the value may have been
                 // written with a dot.
                 fs                          = fs.Replace(".", ",");
-                decimal sNd                 = System.Convert.ToDecimal(fs, german);
-                numericUpDown1.Value        = sNd;
+                numericUpDown1.Value        = System.Convert.ToDecimal(fs, german);
                 FilterSetting               = Convert.ToDouble(numericUpDown1.Value);
 
                 string ms                   = ini.GetString("BatchOptions", "MaxKBSize", "1000");
@@ -128,7 +126,7 @@ namespace Lusy.Tools
 
                 pnlSigColor.BackColor       = Color.FromArgb(r,g,b);
 
-                string fmFly                = ini.GetString("Signature", "Font", "Arial");
+                string fontName             = ini.GetString("Signature", "Font", "Arial");
                 
                 PixelSize                   = ini.GetInt32("BatchOptions", "NewSize", 1000);
                 textBoxSizePixel.Text       = PixelSize.ToString();
@@ -157,18 +155,18 @@ namespace Lusy.Tools
                 // The handler is attached before Text is set. Selecting the stored font therefore
                 // runs it, which sets fontFamily and writes the font name back. Where the index
                 // does not change, the stored name stays in fontFamily.
-                comboFont.SelectedIndexChanged += cbx_Fonts_SelectedIndexChanged;
-                fontFamily                  = fmFly;
-                comboFont.Text              = fmFly;
+                comboFont.SelectedIndexChanged += comboFont_SelectedIndexChanged;
+                fontFamily                  = fontName;
+                comboFont.Text              = fontName;
 
                 // Pixel sizing is selected on every opening, whatever mode was used before.
                 radioButtonSizePixel.Checked = true;
                 numericUpDownRandabstand.Value = ini.GetInt32("Signature", "BorderDistance",5);
                
-                string tmp                  = ini.GetString("Signature", "Position", "LEFT_TOP");
+                string position             = ini.GetString("Signature", "Position", "LEFT_TOP");
                 // The stored text must be a TextPosition name; anything else throws and ends
                 // loading.
-                SignaturePosition           = (TextPosition)Enum.Parse(typeof(TextPosition), tmp);
+                SignaturePosition           = (TextPosition)Enum.Parse(typeof(TextPosition), position);
 
                 switch (SignaturePosition)
                 {
@@ -193,7 +191,7 @@ namespace Lusy.Tools
             }
         }
 
-        private void cbx_Fonts_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboFont_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Every font change is written to the INI file at once. The other settings handlers
             // also write immediately.
@@ -376,10 +374,10 @@ namespace Lusy.Tools
                     }
                     else
                     {
-                        string[] furs = System.IO.Directory.GetFiles(SourceData, "*.jpg");
-                        foreach (string fur in furs)
+                        string[] files = System.IO.Directory.GetFiles(SourceData, "*.jpg");
+                        foreach (string file in files)
                         {
-                            srcNames.Add(fur);
+                            srcNames.Add(file);
                         }
                     }
                 }
@@ -520,9 +518,9 @@ namespace Lusy.Tools
                                                         // bytes, with the last byte being 0.
                                                         int numbytes        = System.Text.Encoding.ASCII.GetByteCount(mname) + 1;
                                                         Byte[] finalname    = new Byte[numbytes];
-                                                        Byte[] finalmname   = System.Text.Encoding.ASCII.GetBytes(mname);
-                                                        for (int pos = 0; pos < finalmname.Length; pos++)
-                                                            finalname[pos] = finalmname[pos];
+                                                        Byte[] nameBytes    = System.Text.Encoding.ASCII.GetBytes(mname);
+                                                        for (int pos = 0; pos < nameBytes.Length; pos++)
+                                                            finalname[pos] = nameBytes[pos];
                                                         finalname[numbytes - 1] = 0;
                                                         p.Value             = finalname;
                                                     }
@@ -675,7 +673,7 @@ namespace Lusy.Tools
                         {
                             progressBar1.Value = progressBar1.Value + 1;
                             using (Graphics g = progressBar1.CreateGraphics())
-                            using (System.Drawing.Font font = new System.Drawing.Font("Arial", (float)8.25, FontStyle.Regular))
+                            using (System.Drawing.Font font = new System.Drawing.Font("Arial", 8.25f, FontStyle.Regular))
                                 g.DrawString(progressBar1.Value.ToString() + " von " +
                                 progressBar1.Maximum.ToString() + " kopiert.",
                                 font, Brushes.Black,
@@ -814,9 +812,9 @@ namespace Lusy.Tools
                 ((Panel)sender).BackColor = cldlg.Color;
                 // Colour channels are written as separate 0–255 values and read back with
                 // GetInt32.
-                ini.WriteValue("Signature","ColorR",(short)cldlg.Color.R);
-                ini.WriteValue("Signature","ColorG",(short)cldlg.Color.G);
-                ini.WriteValue("Signature","ColorB",(short)cldlg.Color.B);
+                ini.WriteValue("Signature","ColorR",cldlg.Color.R);
+                ini.WriteValue("Signature","ColorG",cldlg.Color.G);
+                ini.WriteValue("Signature","ColorB",cldlg.Color.B);
             }
 
         }
@@ -940,9 +938,9 @@ namespace Lusy.Tools
                 if (dr != DialogResult.Cancel)
                 {
                     ((Panel)sender).BackColor = cldlg.Color;
-                    ini.WriteValue("Frame", "ColorR", (short)cldlg.Color.R);
-                    ini.WriteValue("Frame", "ColorG", (short)cldlg.Color.G);
-                    ini.WriteValue("Frame", "ColorB", (short)cldlg.Color.B);
+                    ini.WriteValue("Frame", "ColorR", cldlg.Color.R);
+                    ini.WriteValue("Frame", "ColorG", cldlg.Color.G);
+                    ini.WriteValue("Frame", "ColorB", cldlg.Color.B);
                 }
             }
         }
