@@ -1037,7 +1037,7 @@ namespace Lusy.Tools
 
                 Button[] buttons = new Button[4];
 
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < buttons.Length; i++)
                 {
                     buttons[i] = new Button();
                     buttons[i].Width = 60;
